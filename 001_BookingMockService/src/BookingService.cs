@@ -1,6 +1,9 @@
 using System.Collections.Generic;
+using System.Runtime.Serialization;
 using System.ServiceModel;
 using BookingMockService.Entity;
+
+[assembly: ContractNamespace("http://schema.rail-provider.example/booking", ClrNamespace = "BookingMockService.Entity")]
 
 namespace BookingMockService
 {

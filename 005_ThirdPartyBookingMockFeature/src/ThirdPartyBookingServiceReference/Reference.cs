@@ -219,4 +219,15 @@ namespace ThirdPartyBookingMockFeature.ThirdPartyBookingServiceReference {
         [System.ServiceModel.OperationContractAttribute(Action="http://tempuri.org/IBookingService/GetAvailability", ReplyAction="http://tempuri.org/IBookingService/GetAvailabilityResponse")]
         ThirdPartyBookingMockFeature.ThirdPartyBookingServiceReference.AvailabilityResponse GetAvailability(ThirdPartyBookingMockFeature.ThirdPartyBookingServiceReference.AvailabilityRequest request);
     }
+    
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
+    public partial class BookingServiceClient : System.ServiceModel.ClientBase<ThirdPartyBookingMockFeature.ThirdPartyBookingServiceReference.IBookingService>, ThirdPartyBookingMockFeature.ThirdPartyBookingServiceReference.IBookingService {
+        
+        public BookingServiceClient() {
+        }
+        
+        public ThirdPartyBookingMockFeature.ThirdPartyBookingServiceReference.AvailabilityResponse GetAvailability(ThirdPartyBookingMockFeature.ThirdPartyBookingServiceReference.AvailabilityRequest request) {
+            return base.Channel.GetAvailability(request);
+        }
+    }
 }

@@ -1,0 +1,1 @@
+<%@ Application Inherits="BookingService.Global" Language="C#" %>
