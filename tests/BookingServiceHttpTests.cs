@@ -46,7 +46,7 @@ namespace Tests
             Assert.Contains("\"Carrier\":\"MEL Airways\"", answer);
             Assert.Contains("\"DepartureTime\":\"\\/Date(1799690400000)\\/\"", answer);
             Assert.Contains("\"Carrier\":\"SYD Airways\"", answer);
-            Assert.Contains("\"ArrivalTime\":\"\\/Date(1800262800000)\\/\"", answer);
+            Assert.Contains("\"ArrivalTime\":\"\\/Date(1800298800000)\\/\"", answer);
         }
 
         [Fact]

@@ -33,11 +33,11 @@ namespace Tests
             Assert.Equal("MEL Airways", inbound.Carrier);
             Assert.Equal("SYD Airport", inbound.ArrivalStation.Name);
             Assert.Equal(request.DepartureDate.AddHours(10), inbound.DepartureTime.ToUniversalTime());
-            Assert.Equal(request.DepartureDate.AddHours(1), inbound.ArrivalTime.ToUniversalTime());
+            Assert.Equal(request.DepartureDate.AddHours(11), inbound.ArrivalTime.ToUniversalTime());
             Journey outbound = Assert.Single(response.OutboundJourneys);
             Assert.Equal("SYD Airways", outbound.Carrier);
             Assert.Equal(request.ReturnDate.AddHours(10), outbound.DepartureTime.ToUniversalTime());
-            Assert.Equal(request.ReturnDate.AddHours(1), outbound.ArrivalTime.ToUniversalTime());
+            Assert.Equal(request.ReturnDate.AddHours(11), outbound.ArrivalTime.ToUniversalTime());
         }
 
         [Fact]

@@ -34,8 +34,8 @@ namespace BookingMockService
                 Name = string.Format("{0} Airport", request.Destination)
             };
 
-            // Arrival is DepartureDate plus one hour, so a 08:00 request date gives 09:00.
-            journey.ArrivalTime = request.DepartureDate.AddHours(1);
+            // Arrival is one hour after the departure set below, so a 08:00 request date gives 19:00.
+            journey.ArrivalTime = request.DepartureDate.AddHours(11);
             // The carrier name is built from the origin, so "Paris" gives "Paris Airways".
             journey.Carrier = string.Format("{0} Airways", request.Origin);
 
@@ -68,13 +68,14 @@ namespace BookingMockService
                 Name = string.Format("{0} Airport", request.Origin)
             };
 
-            // The outbound arrival is offset from ReturnDate, not DepartureDate.
-            outboundsJourney.ArrivalTime = request.ReturnDate.AddHours(1);
+            // The outbound arrival is offset from ReturnDate, not DepartureDate, one hour after
+            // the departure set below.
+            outboundsJourney.ArrivalTime = request.ReturnDate.AddHours(11);
             outboundsJourney.Carrier = string.Format("{0} Airways", request.Destination);
 
             outboundsJourney.DepartureStation = new Location()
             {
-                Code = "01",
+                Code = "00",
                 Name = string.Format("{0} Airport", request.Destination)
             };
 

@@ -16,9 +16,18 @@ namespace ThirdPartyBookingMockFeature.FeatureAccess
             // configuration through the contract's ConfigurationName.
             var client = new ThirdPartyBookingServiceReference.BookingServiceClient();
             // The call blocks until the provider replies. Communication faults and timeouts
-            // propagate to the caller unchanged.
-            ThirdPartyBookingServiceReference.AvailabilityResponse response = client.GetAvailability(AvailabilityRequestMap.EntityToService(request));
-            return AvailabilityResponseMap.ServiceToEntity(response);
+            // propagate to the caller unchanged, after the client is aborted.
+            try
+            {
+                ThirdPartyBookingServiceReference.AvailabilityResponse response = client.GetAvailability(AvailabilityRequestMap.EntityToService(request));
+                client.Close();
+                return AvailabilityResponseMap.ServiceToEntity(response);
+            }
+            catch
+            {
+                client.Abort();
+                throw;
+            }
         }
     }
 }
