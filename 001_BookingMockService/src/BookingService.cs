@@ -59,10 +59,10 @@ namespace BookingMockService
 
             List<Journey> outbounds = new List<Journey>();
 
-            Journey outboundsJourney = new Journey();
+            Journey outboundJourney = new Journey();
 
-            outboundsJourney.DepartureTime = request.DepartureDate;
-            outboundsJourney.ArrivalStation = new Location()
+            outboundJourney.DepartureTime = request.DepartureDate;
+            outboundJourney.ArrivalStation = new Location()
             {
                 Code = "01",
                 Name = string.Format("{0} Airport", request.Origin)
@@ -70,10 +70,10 @@ namespace BookingMockService
 
             // The outbound arrival is offset from ReturnDate, not DepartureDate, one hour after
             // the departure set below.
-            outboundsJourney.ArrivalTime = request.ReturnDate.AddHours(11);
-            outboundsJourney.Carrier = string.Format("{0} Airways", request.Destination);
+            outboundJourney.ArrivalTime = request.ReturnDate.AddHours(11);
+            outboundJourney.Carrier = string.Format("{0} Airways", request.Destination);
 
-            outboundsJourney.DepartureStation = new Location()
+            outboundJourney.DepartureStation = new Location()
             {
                 Code = "00",
                 Name = string.Format("{0} Airport", request.Destination)
@@ -81,13 +81,13 @@ namespace BookingMockService
 
             // This replaces the earlier assignment from DepartureDate, so the outbound departure
             // is ReturnDate plus ten hours.
-            outboundsJourney.DepartureTime = request.ReturnDate.AddHours(10);
+            outboundJourney.DepartureTime = request.ReturnDate.AddHours(10);
 
-            outboundsJourney.Key = "AAA";
+            outboundJourney.Key = "AAA";
 
-            outboundsJourney.Number = "1111";
+            outboundJourney.Number = "1111";
 
-            outbounds.Add(outboundsJourney);
+            outbounds.Add(outboundJourney);
 
             response.OutoundJourneys = outbounds;
 
